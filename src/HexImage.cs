@@ -47,8 +47,7 @@ namespace VelleBex
 		/// </summary>
 		public int ReadFile(string inputFileName, ushort bankNumber)
 		{
-			// A ushort, so more than 65535 stored bytes wrap the returned count.
-			ushort byteCount = 0;
+			int byteCount = 0;
 			if (inputFileName == null)
 			{
 				lastError = "Input file has not been selected.";
@@ -84,8 +83,6 @@ namespace VelleBex
 				localChksum += (byte)(offset & 0x00ff);
 				localChksum += (byte)rectyp;
 
-				// Only type 0 records contribute data bytes to the checksum, so checksums of other
-				// record types with data fields do not sum to zero.
 				if (rectyp == 0) // Only process data in Data Records.
 				{
 					for (int i = 0; i < reclen; ++i)
@@ -142,6 +139,14 @@ namespace VelleBex
 
 						// Skipped bytes in the lower 32 KB still count toward the checksum.
 						localChksum += (byte)tempData;
+					}
+				}
+				else
+				{
+					// Other record types store nothing, but their data bytes count toward the checksum.
+					for (int i = 0; i < reclen; ++i)
+					{
+						localChksum += byte.Parse(m.Groups["data"].Value.Substring(i * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 					}
 				}
 
