@@ -60,8 +60,13 @@ namespace VelleBex
 			}
 			var hexIn = new System.IO.StreamReader(inputFileName);
 			string line;
+			using (hexIn) // Closes the file also when a line fails to parse.
 			while((line = hexIn.ReadLine()) != null)
 			{
+				if (line.Trim().Length == 0)
+				{
+					continue; // A blank line, such as a trailing empty line, holds no record.
+				}
 				uint reclen;
 				uint rectyp;
 				uint offset;
@@ -70,6 +75,12 @@ namespace VelleBex
 				byte localChksum = 0;
 				Regex r = new Regex("^:(?<reclen>[0-9a-fA-F]{2})(?<offset>[0-9a-fA-F]{4})(?<rectyp>[0-9a-fA-F]{2})(?<data>[0-9a-fA-F]*)(?<chksum>[0-9a-fA-F]{2})$");
 				Match m = r.Match(line);
+				if (!m.Success)
+				{
+					hexIn.Close();
+					lastError = "Invalid record in Hex file " + inputFileName + ".";
+					return -1;
+				}
 				reclen = UInt32.Parse(m.Groups["reclen"].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
 				offset = UInt32.Parse(m.Groups["offset"].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
 				rectyp = UInt32.Parse(m.Groups["rectyp"].Value, System.Globalization.NumberStyles.AllowHexSpecifier);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -45,6 +46,19 @@ namespace VelleBex.Tests
 			HexImage image = Image(0x100);
 			Assert.Equal(-1, image.ReadFile(differs, 1));
 			Assert.Equal("A location specified in the Hex file " + differs + " is duplicated and the data values do not match.", image.LastError);
+		}
+
+		[Fact]
+		public void BlankLinesAreSkippedAndOtherNonRecordLinesAreRefused()
+		{
+			string blank = TestFiles.WriteHex(folder, "blank.hex", TestFiles.Record(0, 0x10, 0x42), "");
+			File.AppendAllText(blank, "\r\n");
+			string text = TestFiles.WriteHex(folder, "text.hex", TestFiles.Record(0, 0x10, 0x42), "not a record");
+
+			Assert.Equal(1, Image(0x100).ReadFile(blank, 1));
+			HexImage image = Image(0x100);
+			Assert.Equal(-1, image.ReadFile(text, 1));
+			Assert.Equal("Invalid record in Hex file " + text + ".", image.LastError);
 		}
 
 		[Fact]
