@@ -19,11 +19,11 @@ namespace VelleBex
 				@"\s*,\s*0x(?<derivativeId>[0-9a-fA-F]{2})" +
 				@"\s*,\s*0x(?<codeBase>[0-9a-fA-F]{1,8})" +
 				@"\s*,\s*0x(?<codeTop>[0-9a-fA-F]{1,8})" +
-				@"\s*,\s*(?<codeBlock>[0-9a-fA-F]{1,8})" +
+				@"\s*,\s*(?<codeBlock>[0-9]{1,8})" +
 				@"\s*,\s*(?<hasSFLE>[01])" + // range: 0-1
 				@"\s*,\s*0x(?<scratchBase>[0-9a-fA-F]{1,8})" +
 				@"\s*,\s*0x(?<scratchTop>[0-9a-fA-F]{1,8})" +
-				@"\s*,\s*(?<scratchBlock>[0-9a-fA-F]{1,8})" +
+				@"\s*,\s*(?<scratchBlock>[0-9]{1,8})" +
 				@"\s*,\s*0x(?<writeLockAddr>[0-9a-fA-F]{1,8})" +
 				@"\s*,\s*0x(?<readLockAddr>[0-9a-fA-F]{1,8})" +
 				@"\s*,\s*(?<addressLength>[0-9]{2})" +
