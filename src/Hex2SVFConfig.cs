@@ -59,12 +59,14 @@ namespace VelleBex
             // Reading throws if the file is missing or its XML does not match this class, so
             // callers must handle that, for example by falling back to defaults.
             XmlSerializer serializer = new XmlSerializer(typeof(Hex2SVFConfig));
-            StreamReader reader = File.OpenText(file);
-            // Elements absent from the file keep the values set by the constructor and field
-            // initialisers: CfgVersion stays 1, strings stay null and options stay false.
-            Hex2SVFConfig c = (Hex2SVFConfig)serializer.Deserialize(reader);
-            reader.Close();
-            return c;
+            using (StreamReader reader = File.OpenText(file))
+            {
+                // Elements absent from the file keep the values set by the constructor and field
+                // initialisers: CfgVersion stays 1, strings stay null and options stay false.
+                Hex2SVFConfig c = (Hex2SVFConfig)serializer.Deserialize(reader);
+                reader.Close();
+                return c;
+            }
         }
 
         // Member properties
