@@ -134,7 +134,11 @@ namespace VelleBex
 
 				// Setting SelectedIndex raises deviceList1_SelectedIndexChanged, which sets bank
 				// control visibility before the bank checkboxes are restored below.
-				deviceList1.SelectedIndex=hpcfg.DeviceIndex;
+				// An index that the device list no longer holds keeps the current selection.
+				if (hpcfg.DeviceIndex >= 0 && hpcfg.DeviceIndex < deviceList1.Items.Count)
+				{
+					deviceList1.SelectedIndex=hpcfg.DeviceIndex;
+				}
 				// A stored path is restored only if its file still exists; otherwise the field
 				// stays null and the text box keeps its placeholder.
 				if ((hpcfg.InputHex!=null) && File.Exists(hpcfg.InputHex))
@@ -234,6 +238,10 @@ namespace VelleBex
 		/// </summary>
 		private void refreshToolTips()
 		{
+			if (this.deviceList1.SelectedIndex < 0)
+			{
+				return; // No device list was loaded.
+			}
 			DeviceJTAG curDevice = (DeviceJTAG)deviceInformation[this.deviceList1.SelectedIndex];
 			if ((curDevice.codeTop - curDevice.codeBase) >= 65536)
 			{
@@ -271,6 +279,7 @@ namespace VelleBex
 						count++;
 					}
 				}
+				devCfg.Close();
 				// Selecting the first device raises SelectedIndexChanged, which sets bank
 				// visibility and tooltips.
 				this.deviceList1.SelectedIndex=0;
@@ -333,6 +342,10 @@ namespace VelleBex
 		/// </summary>
 		private void buttonTest_Click(object sender, EventArgs e)
 		{
+			if (this.deviceList1.SelectedIndex < 0)
+			{
+				return; // No device list was loaded.
+			}
 			DeviceJTAG curDevice = (DeviceJTAG)deviceInformation[this.deviceList1.SelectedIndex];
 			HexImage    codeImage        = new HexImage();
 			HexImage    scratchPadImage  = new HexImage();
