@@ -18,19 +18,19 @@ namespace VelleBex
         private const bool IR = false;
         private const bool DR = true;
         private const ushort INST_LENGTH = 16;
-        private const ushort BYPASS = 65535;
+        private const ushort BYPASS = 0xFFFF;
         private const ushort EXTEST = 0;
         private const ushort SAMPLE = 2;
-        private const ushort RESET = 12287;
-        private const ushort IDCODE = 4100;
+        private const ushort RESET = 0x2FFF;
+        private const ushort IDCODE = 0x1004;
         private const ushort IDCODE_LEN = 32;
-        private const ushort FLASHCON = 130;
+        private const ushort FLASHCON = 0x82;
         private const ushort FLCN_LEN = 8;
-        private const ushort FLASHDAT = 131;
+        private const ushort FLASHDAT = 0x83;
         private const ushort FLD_RDLEN = 10;
         private const ushort FLD_WRLEN = 8;
-        private const ushort FLASHADR = 132;
-        private const ushort FLASHSCL = 133;
+        private const ushort FLASHADR = 0x84;
+        private const ushort FLASHSCL = 0x85;
         private const ushort FLSC_LEN = 8;
 
         private StreamWriter svfOut;        //handle to file to be witten to
