@@ -247,11 +247,11 @@ namespace VelleBex
 			{
 				toolTip1.SetToolTip(this.textBoxInputHex, "Specify the hex file to program into Bank 0 and 1 (0x00000 to 0x0FFFF).");
 				toolTip1.SetToolTip(this.textBoxInputHexBank2, "Specify the hex file to program into Bank 2 (0x10000 to 0x17FFF).");
-				toolTip1.SetToolTip(this.textBoxInputHexBank3, "Specify the hex file to program into Bank 3 (0x18000 to 0x"+Convert.ToString((long)curDevice.codeTop, 16).ToUpper()+")."); 
+				toolTip1.SetToolTip(this.textBoxInputHexBank3, "Specify the hex file to program into Bank 3 (0x18000 to 0x"+Convert.ToString(curDevice.codeTop, 16).ToUpper()+")."); 
 			}
 			else
 			{
-				toolTip1.SetToolTip(this.textBoxInputHex, "Specify the hex file to program into code memory (0x00000 to 0x"+Convert.ToString((long)curDevice.codeTop, 16).ToUpper()+")."); 
+				toolTip1.SetToolTip(this.textBoxInputHex, "Specify the hex file to program into code memory (0x00000 to 0x"+Convert.ToString(curDevice.codeTop, 16).ToUpper()+")."); 
 			}
 			toolTip1.SetToolTip(this.textBoxInputHexScratchPad, "Specify the hex file to program into the scratchpad area.");
 		}
