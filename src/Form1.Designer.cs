@@ -104,7 +104,7 @@ namespace VelleBex
       this.buttonRunConversion.Text = "Generate SVF";
       this.toolTip1.SetToolTip(this.buttonRunConversion, "Writes the output SVF file with the selected information.");
       this.buttonRunConversion.UseVisualStyleBackColor = true;
-      this.buttonRunConversion.Click += new System.EventHandler(this.buttonTest_Click);
+      this.buttonRunConversion.Click += new System.EventHandler(this.buttonRunConversion_Click);
       // 
       // deviceList1
       // 

@@ -340,7 +340,7 @@ namespace VelleBex
 		/// check, write, verify, lock, close. Nothing is written if any selected file fails to
 		/// read.
 		/// </summary>
-		private void buttonTest_Click(object sender, EventArgs e)
+		private void buttonRunConversion_Click(object sender, EventArgs e)
 		{
 			if (this.deviceList1.SelectedIndex < 0)
 			{
@@ -454,18 +454,18 @@ namespace VelleBex
 			{
 				if (outputSvfFile != null)
 				{
-					SVFWriter testWriter           = new SVFWriter();
-					testWriter.FileName            = outputSvfFile;
-					testWriter.InitFileName        = thisDirectory + "\\" + curDevice.initSequenceFileName;
+					SVFWriter svfWriter            = new SVFWriter();
+					svfWriter.FileName             = outputSvfFile;
+					svfWriter.InitFileName         = thisDirectory + "\\" + curDevice.initSequenceFileName;
 
-					testWriter.initOpenFile(curDevice);
-					testWriter.writeHeader(this.headTrailInfo);
+					svfWriter.initOpenFile(curDevice);
+					svfWriter.writeHeader(this.headTrailInfo);
 
 					// Erase is emitted before the blank check, so the blank check reads the
 					// freshly erased device.
 					if (this.checkBoxEraseDevice.Checked)
 					{
-						testWriter.eraseDevice();
+						svfWriter.eraseDevice();
 					}
 
 					if (this.checkBoxBlankCheck.Checked)
@@ -473,8 +473,8 @@ namespace VelleBex
 						// verifyImage is never loaded from a file; the reads compare against
 						// whatever InitializeContents leaves in it.
 						verifyImage.InitializeContents(curDevice.codeTop - curDevice.codeBase + 1);
-						testWriter.readDevice(verifyImage, curDevice.codeBase, curDevice.codeTop, false, false);
-						testWriter.readDevice(verifyImage, curDevice.scratchBase, curDevice.scratchTop, true, false);
+						svfWriter.readDevice(verifyImage, curDevice.codeBase, curDevice.codeTop, false, false);
+						svfWriter.readDevice(verifyImage, curDevice.scratchBase, curDevice.scratchTop, true, false);
 					}
 
 					
@@ -486,7 +486,7 @@ namespace VelleBex
 						if (validCode)
 						{
 							// The main write stops two addresses short of codeTop.
-							testWriter.writeDevice(codeImage, curDevice.codeBase, (curDevice.codeTop-2), false, this.checkBoxSkipFFWrite.Checked, this.checkBoxWriteFail.Checked);
+							svfWriter.writeDevice(codeImage, curDevice.codeBase, (curDevice.codeTop-2), false, this.checkBoxSkipFFWrite.Checked, this.checkBoxWriteFail.Checked);
 						}
 					}
 
@@ -494,7 +494,7 @@ namespace VelleBex
 					{
 						if (validScratchPad)
 						{
-							testWriter.writeDevice(scratchPadImage, curDevice.scratchBase, curDevice.scratchTop, true, this.checkBoxSkipFFWrite.Checked, this.checkBoxWriteFail.Checked);
+							svfWriter.writeDevice(scratchPadImage, curDevice.scratchBase, curDevice.scratchTop, true, this.checkBoxSkipFFWrite.Checked, this.checkBoxWriteFail.Checked);
 						}
 					}
 
@@ -507,7 +507,7 @@ namespace VelleBex
 						{
 							// Verify runs before setAddr00 changes the image, so it checks against
 							// the contents as loaded.
-							testWriter.readDevice(codeImage, curDevice.codeBase, curDevice.codeTop, false, this.checkBoxSkipFFVerify.Checked);
+							svfWriter.readDevice(codeImage, curDevice.codeBase, curDevice.codeTop, false, this.checkBoxSkipFFVerify.Checked);
 						}
 					}
 
@@ -515,7 +515,7 @@ namespace VelleBex
 					{
 						if (validScratchPad)
 						{
-							testWriter.readDevice(scratchPadImage, curDevice.scratchBase, curDevice.scratchTop, true, this.checkBoxSkipFFVerify.Checked);
+							svfWriter.readDevice(scratchPadImage, curDevice.scratchBase, curDevice.scratchTop, true, this.checkBoxSkipFFVerify.Checked);
 						}
 					}
 
@@ -545,11 +545,11 @@ namespace VelleBex
 							// Runs whenever main code is written, even with no lock selected.
 							// Skip-0xFF and write-fail checking are always on here, whatever the
 							// checkboxes say.
-							testWriter.writeDevice(codeImage, curDevice.writeLockAddr, curDevice.readLockAddr, false, true, true);
+							svfWriter.writeDevice(codeImage, curDevice.writeLockAddr, curDevice.readLockAddr, false, true, true);
 						}
 					}
 
-					testWriter.doneCloseFile();
+					svfWriter.doneCloseFile();
 
 					progressBar1.Value=100;
 					progressBar1.ForeColor = Color.LimeGreen;
